@@ -170,10 +170,11 @@ namespace Association_mining
                 // run.
                 if (ruleList.Count == 0)
                 {
+                    // DisplayRules enables the items, so they are disabled after it.
+                    DisplayRules(ruleList);
                     createChartToolStripMenuItem.Enabled = false;
                     createMultichartToolStripMenuItem.Enabled = false;
                     saveRuleFileToolStripMenuItem.Enabled = false;
-                    DisplayRules(ruleList);
                     toolStripStatusLabel1.Text = "Done! No rules found.";
                     MessageBox.Show("No rules could be found using the given minimal support!", "No rules found",
                                       MessageBoxButtons.OK, MessageBoxIcon.Information);
