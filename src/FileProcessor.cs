@@ -288,20 +288,20 @@ namespace Association_mining
             {
                 writer.WriteStartDocument();
                 writer.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
-                writer.WriteStartElement("Workbook", ns);
+                writer.WriteStartElement("", "Workbook", ns);
                 writer.WriteAttributeString("xmlns", "ss", null, ns);
-                writer.WriteStartElement("Worksheet", ns);
+                writer.WriteStartElement("", "Worksheet", ns);
                 writer.WriteAttributeString("Name", ns, "Rules");
-                writer.WriteStartElement("Table", ns);
+                writer.WriteStartElement("", "Table", ns);
                 foreach (List<string> row in GridTable(grid))
                 {
-                    writer.WriteStartElement("Row", ns);
+                    writer.WriteStartElement("", "Row", ns);
                     foreach (string field in row)
                     {
                         double number;
                         bool isNumber = double.TryParse(field, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
-                        writer.WriteStartElement("Cell", ns);
-                        writer.WriteStartElement("Data", ns);
+                        writer.WriteStartElement("", "Cell", ns);
+                        writer.WriteStartElement("", "Data", ns);
                         writer.WriteAttributeString("Type", ns, isNumber ? "Number" : "String");
                         writer.WriteString(field);
                         writer.WriteEndElement();

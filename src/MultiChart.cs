@@ -40,7 +40,7 @@ namespace Association_mining {
             int rows = (Rules.Count + columns - 1) / columns;
             int width = ClientSize.Width / columns, height = ClientSize.Height / rows;
             int titleHeight = (int)(3 * FontSize);
-            Font titleFont = new Font("Arial", FontSize + 1, FontStyle.Bold);
+            Font titleFont = new Font("Arial", FontSize + 2, FontStyle.Bold);
             g.Clear(Color.White);
             for (int i = 0; i < Rules.Count; i++) {
                 GraphicsState state = g.Save();
