@@ -53,14 +53,12 @@ namespace Association_mining
                         if (end <= 0)
                             throw new FormatException("Attribute without a type");
                         string type = rest.Substring(end).Trim();
-                        attributes.Add(rest.Substring(0, end).Trim('\'', '"'));
-                        nominal.Add(type.StartsWith("{"));
-                        if (type.StartsWith("{") && type.EndsWith("}"))
-                            values.Add(SplitFields(type.Substring(1, type.Length - 2)));
-                        else if (type.Length > 0 && !type.StartsWith("{"))
-                            values.Add(new List<string>());
-                        else
+                        bool isNominal = type.StartsWith("{");
+                        if (type.Length == 0 || isNominal != type.EndsWith("}"))
                             throw new FormatException("Bad attribute type " + type);
+                        attributes.Add(rest.Substring(0, end).Trim('\'', '"'));
+                        nominal.Add(isNominal);
+                        values.Add(isNominal ? SplitFields(type.Substring(1, type.Length - 2)) : new List<string>());
                     }
                     else if (!line.StartsWith("@relation", StringComparison.OrdinalIgnoreCase))
                         throw new FormatException("Unexpected line " + line);

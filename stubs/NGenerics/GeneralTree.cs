@@ -17,7 +17,7 @@ namespace NGenerics.DataStructures.Trees
             Data = data;
         }
 
-        public T Data { get; set; }
+        public T Data { get; private set; }
 
         public IList<GeneralTree<T>> ChildNodes
         {
