@@ -289,7 +289,7 @@ namespace Association_mining
                 writer.WriteStartElement("", "Workbook", ns);
                 writer.WriteAttributeString("xmlns", "ss", null, ns);
                 writer.WriteStartElement("", "Worksheet", ns);
-                writer.WriteAttributeString("Name", ns, "Rules");
+                writer.WriteAttributeString("ss", "Name", ns, "Rules");
                 writer.WriteStartElement("", "Table", ns);
                 foreach (List<string> row in GridTable(grid))
                 {
@@ -300,7 +300,7 @@ namespace Association_mining
                         bool isNumber = double.TryParse(field, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
                         writer.WriteStartElement("", "Cell", ns);
                         writer.WriteStartElement("", "Data", ns);
-                        writer.WriteAttributeString("Type", ns, isNumber ? "Number" : "String");
+                        writer.WriteAttributeString("ss", "Type", ns, isNumber ? "Number" : "String");
                         writer.WriteString(field);
                         writer.WriteEndElement();
                         writer.WriteEndElement();
