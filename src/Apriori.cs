@@ -43,10 +43,7 @@ namespace Association_mining
                         candidate[level[i].Length] = level[j][level[j].Length - 1];
                         if (!AllSubsetsFrequent(candidate, frequent))
                             continue;
-                        long support = 0;
-                        for (int row = 0; row < data.RowCount; row++)
-                            if (Array.TrueForAll(candidate, col => data[row, col] == 1))
-                                support++;
+                        long support = data.CountRows(candidate);
                         if (support < minimalSupport)
                             continue;
                         next.Add(candidate);

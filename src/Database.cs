@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Association_mining
 {
@@ -103,6 +104,14 @@ namespace Association_mining
             {
                 return m_text;
             }
+        }
+
+        /// <summary>
+        /// Number of records holding every one of columns.
+        /// </summary>
+        public long CountRows(IEnumerable<int> columns)
+        {
+            return m_rows.LongCount(row => columns.All(col => row[col]));
         }
 
         public int this[int row, int col]

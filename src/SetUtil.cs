@@ -83,9 +83,7 @@ namespace Association_mining
             for (int col = 0; col < data.Template.NameCount; col++)
                 if (s.Contains(new Item(data.Template.Types[col], data.Template.Names[col])))
                     columns.Add(col);
-            for (int row = 0; row < data.RowCount; row++)
-                if (columns.TrueForAll(col => data[row, col] == 1))
-                    count++;
+            count = data.CountRows(columns);
             counts[s] = count;
             return count;
         }
