@@ -234,7 +234,8 @@ namespace Association_mining
             saveFileDialog1.FilterIndex = 1;
 
             if (saveFileDialog1.ShowDialog() != DialogResult.Cancel)
-                b.Save(saveFileDialog1.FileName);
+                b.Save(saveFileDialog1.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
+            b.Dispose();
         }
 
         protected void Mouse_Down(object sender, MouseEventArgs e)
@@ -248,6 +249,8 @@ namespace Association_mining
                 pictureBox.Update();
             }
 
+            if (Selection != null)
+                Selection.Dispose();
             Selection = new GraphicsPath();
             LastPoint.X = e.X;
             LastPoint.Y = e.Y;

@@ -26,12 +26,12 @@ namespace Association_mining
 
         public void DrawFullCircle(Graphics g, int x, int y)
         {
-            g.FillEllipse(new SolidBrush(Color.Red), x - 4, y - 4, 9, 9);
+            g.FillEllipse(Brushes.Red, x - 4, y - 4, 9, 9);
         }
 
         public  void DrawEmptyCircle(Graphics g, int x, int y)
         {
-            g.DrawEllipse(new Pen(Color.Black), x - 4, y - 4, 9, 9);
+            g.DrawEllipse(Pens.Black, x - 4, y - 4, 9, 9);
         }
 
      
@@ -41,7 +41,7 @@ namespace Association_mining
             Point p = new Point(x - 6, y + 3);
             Point p2 = new Point(x + 6, y + 3);
             Point p3 = new Point(x, y - 6);
-            g.FillPolygon(new SolidBrush(Color.Blue),new Point[]{p,p2,p3});
+            g.FillPolygon(Brushes.Blue,new Point[]{p,p2,p3});
         }
 
 
@@ -50,12 +50,12 @@ namespace Association_mining
             Point p = new Point(x - 6, y + 3);
             Point p2 = new Point(x + 6, y + 3);
             Point p3 = new Point(x, y - 6);
-            g.DrawPolygon(new Pen(Color.Black), new Point[] { p, p2, p3 });
+            g.DrawPolygon(Pens.Black, new Point[] { p, p2, p3 });
         }
 
         public void DrawFullCircle(Graphics g, int x, int y, float size)
         {
-            g.FillEllipse(new SolidBrush(Color.Red), x - size / 2, y - size / 2, size, size);
+            g.FillEllipse(Brushes.Red, x - size / 2, y - size / 2, size, size);
         }
 
         public void DrawFullTriangle(Graphics g, int x, int y, float size)
@@ -63,7 +63,7 @@ namespace Association_mining
             Point p = new Point((int)(x - 2.0F *size / 3.0F),(int)( y + size / 3.0F));
             Point p2 = new Point((int)(x + 2.0F * size / 3.0F), (int)(y + size / 3.0F));
             Point p3 = new Point(x, (int)(y - 2.0F * size / 3.0F));
-            g.FillPolygon(new SolidBrush(Color.Blue), new Point[] { p, p2, p3 });
+            g.FillPolygon(Brushes.Blue, new Point[] { p, p2, p3 });
         }
         
 
@@ -142,6 +142,7 @@ namespace Association_mining
             // Tick step per cell: 0.1 for the 0..1 axes and 0.2 for the -1..1 axes.
             double x = (Math.Abs(min_x) + Math.Abs(max_x)) / 10;
             double y = (Math.Abs(min_y) + Math.Abs(max_y)) / 10;
+            Font labelFont = new Font("Lucida Console", fontSize), titleFont = new Font("Courier New", fontSize + 2, FontStyle.Bold);
             // Eleven lines and labels, one per cell edge, so both borders get a label.
             for (int i = 0; i < 11; i++)
             {
@@ -149,12 +150,15 @@ namespace Association_mining
                g.DrawLine(p, net, (i + 1) * neth, CWidth - net, (i + 1) * neth);
 
                // Y labels count down from max_y, because screen y grows downward.
-               g.DrawString(String.Format("{0,4:F1}", max_y - i * y), new Font("Lucida Console", fontSize), new SolidBrush(Color.Black), net - 4f*fontSize, (i + 1) * neth - fontSize);
-               g.DrawString(String.Format("{0,4:F1}", min_x + i * x,1), new Font("Lucida Console", fontSize), new SolidBrush(Color.Black), (i + 1) * net - 2f*fontSize, CHeight - neth + fontSize - 2);
+               g.DrawString(String.Format("{0,4:F1}", max_y - i * y), labelFont, Brushes.Black, net - 4f*fontSize, (i + 1) * neth - fontSize);
+               g.DrawString(String.Format("{0,4:F1}", min_x + i * x,1), labelFont, Brushes.Black, (i + 1) * net - 2f*fontSize, CHeight - neth + fontSize - 2);
             }
 
-            g.DrawString("support",new Font("Courier New", fontSize+2, FontStyle.Bold),new SolidBrush(Color.Black),CWidth-net-6*fontSize,11*neth+(int)(2*fontSize));
-            g.DrawString(factor, new Font("Courier New", fontSize+2, FontStyle.Bold), new SolidBrush(Color.Black),net, neth - (int)(2.5*fontSize));
+            g.DrawString("support",titleFont,Brushes.Black,CWidth-net-6*fontSize,11*neth+(int)(2*fontSize));
+            g.DrawString(factor, titleFont, Brushes.Black,net, neth - (int)(2.5*fontSize));
+            labelFont.Dispose();
+            titleFont.Dispose();
+            p.Dispose();
         }
 
         public  void DrawRule(Graphics g, int CWidth, int CHeight, int type, List<Rule> ruleList, ref int rrCount, ref int brCount, bool invisible)

@@ -67,6 +67,10 @@ namespace Association_mining
                     database = FileProcessor.OpenDATAFile(file);
                 ShowMinSupDialog();
             }
+            catch (ThreadAbortException)
+            {
+                // Aborted from the status bar, whose handler has already reset it.
+            }
             catch
             {
                 MessageBox.Show("Wrong data file format!",
@@ -124,6 +128,10 @@ namespace Association_mining
                 iStop = Environment.TickCount;
 
                 CheckRuleListCount();
+            }
+            catch (ThreadAbortException)
+            {
+                // Aborted from the status bar, whose handler has already reset it.
             }
             catch
             {
@@ -321,6 +329,10 @@ namespace Association_mining
                     FileProcessor.ExportToExcel(DGV, file);
                 Saved();
             }
+            catch (ThreadAbortException)
+            {
+                // Aborted from the status bar, whose handler has already reset it.
+            }
             catch
             {
                 MessageBox.Show("File error! Try again with a different file name.!",
@@ -376,8 +388,12 @@ namespace Association_mining
                 // The thresholds stored in the rule file replace the current ones, so charts use
                 // the values the rules were mined with.
                 RuleStructure = FileProcessor.OpenRuleFile((FileStream)file, ConclusionList, ruleList, out MinSup, out MinConf, out MinS, out MinF, out MaxAnti);
-                toolStripStatusLabel1.Text = "Rules loaded";
+                this.Invoke(new ThreadCallback(delegate { toolStripStatusLabel1.Text = "Rules loaded"; }));
                 DisplayRules(ruleList);
+            }
+            catch (ThreadAbortException)
+            {
+                // Aborted from the status bar, whose handler has already reset it.
             }
             catch
             {
@@ -469,8 +485,10 @@ namespace Association_mining
 
         private void copyToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Copies the selected cells. The grid's copy mode always includes the header text.
-            Clipboard.SetDataObject(DGV.GetClipboardContent());
+            // Copies the selected cells, if any. The grid's copy mode always includes the header text.
+            DataObject content = DGV.GetClipboardContent();
+            if (content != null)
+                Clipboard.SetDataObject(content);
         }
 
         private void helpTopicsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -478,13 +496,12 @@ namespace Association_mining
             try
             {
                 // Opens the compiled help file named in the help provider. A failure shows a
-                // message and resets the status bar.
+                // message and leaves any running operation alone.
                 Help.ShowHelp(this, CNetHelpProvider.HelpNamespace);
             }
             catch
             {
                 MessageBox.Show("Help data not attached!","Help error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Error();
             }
         }
         internal void SetMinConf(double m)

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Association_mining;
+using Iesi.Collections;
 using Xunit;
 
 namespace Miner.Tests
@@ -37,6 +39,25 @@ namespace Miner.Tests
                 Assert.Equal(15, form.RuleCount);
                 Assert.Equal(15, ((DataGridView)Field(form, "DGV")).RowCount);
                 Assert.True(dialog.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void CopyPutsTheSelectedCellsOnTheClipboardAndNothingSelectedIsNoError()
+        {
+            using (frmMain form = new frmMain())
+            {
+                form.Show();
+                MethodInfo copy = typeof(frmMain).GetMethod("copyToolStripMenuItem_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                DataGridView grid = (DataGridView)Field(form, "DGV");
+                copy.Invoke(form, new object[] { null, EventArgs.Empty });
+
+                form.DisplayRules(FPGrowth.MiningAlgorithm(form, TestData.Open("samples/weather.arff"), new List<Set>(), 0.2, 0, -1, -1, 1, ""));
+                grid.ClearSelection();
+                copy.Invoke(form, new object[] { null, EventArgs.Empty });
+                grid.Rows[0].Cells[0].Selected = true;
+                copy.Invoke(form, new object[] { null, EventArgs.Empty });
+                Assert.Contains(grid.Rows[0].Cells[0].FormattedValue.ToString(), Clipboard.GetText());
             }
         }
     }
