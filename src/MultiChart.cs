@@ -56,6 +56,7 @@ namespace Association_mining {
                 Painter.DrawRuleCount(g, width, height - titleHeight, rrCount, brCount, FontSize);
                 g.Restore(state);
             }
+            titleFont.Dispose();
         }
     }
 }
