@@ -33,8 +33,7 @@ namespace Association_mining {
 
         public static SortableBindingList<Rule> MiningAlgorithm(frmMain MainForm, Database data, List<Set> ConclusionList, double minsup, double minconf
             ,double mins, double minf, double maxanti, string decClass) {
-            List<FrequentSet> frequentSets = new List<FrequentSet>();
-            frequentSets = GenerateFrequentSets(data, minsup);
+            List<FrequentSet> frequentSets = GenerateFrequentSets(data, minsup);
             if ( decClass == "")
             {
                 return SetUtil.GenerateRules(MainForm, data, ConclusionList, frequentSets, minconf, mins, minf, maxanti);
@@ -87,10 +86,9 @@ namespace Association_mining {
                 // support among them.
                 List<Set> ss = SetUtil.Subsets(tree.SinglePathNodes()); // subset of nodes
                 foreach (Set s in ss) {
-                    Set temp = s;
                     Set tempItems = new HashedSet();
                     long tempSupport = Int64.MaxValue; // support of generated set, default is max value
-                    foreach (FPNode node in temp) {                        
+                    foreach (FPNode node in s) {                        
                         tempItems.Add(new Item(node.NodeItem.Type, node.NodeItem.Name));                        
                         if (node.Support < tempSupport)
                             tempSupport = node.Support;
@@ -115,12 +113,10 @@ namespace Association_mining {
                         // Ancestors are copied because their support is overwritten below.
                         // Changing the originals would corrupt the tree being mined.
                         foreach (GeneralTree<FPNode> prefPath in node.Ancestors) { // all ancestors without support
-                            var ancestorPrefPath = prefPath;
-                            if (ancestorPrefPath.Data != null) // root node without data!
-                                ancestors.Add(new GeneralTree<FPNode>(new FPNode(ancestorPrefPath.Data.NodeItem.Type, ancestorPrefPath.Data.NodeItem.Name, ancestorPrefPath.Data.Id, ancestorPrefPath.Data.Support))); // nemam novy FPNode ale Kópiu
+                            if (prefPath.Data != null) // root node without data!
+                                ancestors.Add(new GeneralTree<FPNode>(new FPNode(prefPath.Data.NodeItem.Type, prefPath.Data.NodeItem.Name, prefPath.Data.Id, prefPath.Data.Support))); // nemam novy FPNode ale Kópiu
                         }
-                        foreach (GeneralTree<FPNode> m in ancestors) {  // pridanie supportu
-                            var prefPath = m;
+                        foreach (GeneralTree<FPNode> prefPath in ancestors) {  // pridanie supportu
                             // A prefix path counts as often as the node it leads to, not as often
                             // as its own node.
                             prefPath.Data.Support = partialSupport; 
@@ -140,14 +136,12 @@ namespace Association_mining {
                     FPTree conditionTree = new FPTree(sColumns);
                     // Re-inserts each prefix path in the conditional tree's order, keeping only
                     // its frequent columns.
-                    foreach (IList<GeneralTree<FPNode>> f in generated) {
-                        var prefixPath = (List<GeneralTree<FPNode>>)f;
+                    foreach (IList<GeneralTree<FPNode>> prefixPath in generated) {
                         conditionTree.GoToRoot();
                         foreach (KeyValuePair<long, int> column in sColumns) {
                             foreach (GeneralTree<FPNode> prefPath in prefixPath) {
-                                var innerPrefPath = prefPath;
-                                if (innerPrefPath.Data.Id == column.Value) {
-                                    conditionTree.Add(innerPrefPath.Data.NodeItem.Type, innerPrefPath.Data.NodeItem.Name, innerPrefPath.Data.Id, innerPrefPath.Data.Support);
+                                if (prefPath.Data.Id == column.Value) {
+                                    conditionTree.Add(prefPath.Data.NodeItem.Type, prefPath.Data.NodeItem.Name, prefPath.Data.Id, prefPath.Data.Support);
                                 }
                             }
                         }
