@@ -50,8 +50,6 @@ namespace Association_mining
         {
             InitializeComponent();
 
-            Rules = new List<Rule>();
-
             Rules = ruleList;
             CType = type;
 
@@ -219,7 +217,7 @@ namespace Association_mining
             pictureBox.Invalidate();
         }
 
-        protected void button1_Click(object sender, EventArgs e)
+        protected void btnSave_Click(object sender, EventArgs e)
         {
             Bitmap b = new Bitmap(pictureBox.Width, pictureBox.Height);
 
@@ -367,8 +365,7 @@ namespace Association_mining
         {
             if (OrigPoint != Point.Empty)
             {
-                Point e2 = new Point(e.X, e.Y);
-                Selection.AddLine(LastPoint, e2);
+                Selection.AddLine(LastPoint, e.Location);
                 LastPoint.X = e.X;
                 LastPoint.Y = e.Y;
                 pictureBox.Invalidate();
@@ -581,7 +578,7 @@ namespace Association_mining
             this.btnSave.Text = "&Save image";
             this.btnSave.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
             this.btnSave.UseVisualStyleBackColor = true;
-            this.btnSave.Click += new System.EventHandler(this.button1_Click);
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // textBox1
             // 
