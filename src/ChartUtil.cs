@@ -151,7 +151,7 @@ namespace Association_mining
 
                // Y labels count down from max_y, because screen y grows downward.
                g.DrawString(String.Format("{0,4:F1}", max_y - i * y), labelFont, Brushes.Black, net - 4f*fontSize, (i + 1) * neth - fontSize);
-               g.DrawString(String.Format("{0,4:F1}", min_x + i * x,1), labelFont, Brushes.Black, (i + 1) * net - 2f*fontSize, CHeight - neth + fontSize - 2);
+               g.DrawString(String.Format("{0,4:F1}", min_x + i * x), labelFont, Brushes.Black, (i + 1) * net - 2f*fontSize, CHeight - neth + fontSize - 2);
             }
 
             g.DrawString("support",titleFont,Brushes.Black,CWidth-net-6*fontSize,11*neth+(int)(2*fontSize));
@@ -167,30 +167,30 @@ namespace Association_mining
             bool isSelected = false;
 
             int net = CWidth / 12, neth = CHeight / 12;
-            foreach (Rule old in ruleList)
+            foreach (Rule rule in ruleList)
             {
                 // A rule counts as meeting the minimums only if all five thresholds hold;
                 // anti-support is an upper bound, the others lower bounds.
-                isSelected = old.Support >= minSup && old.Confidence >= minConf && old.S >= minS && old.F >= minF && old.AntiSupport<=maxAnti;
-                x = (int)((old.Support * 10 + 1) * net);
+                isSelected = rule.Support >= minSup && rule.Confidence >= minConf && rule.S >= minS && rule.F >= minF && rule.AntiSupport<=maxAnti;
+                x = (int)((rule.Support * 10 + 1) * net);
                 // The y formulas match the grid drawn by DrawNet for the same type, so points
                 // align with the shaded areas.
                 switch (type)
                 {
-                    case 1: y = CHeight - (int)((old.Confidence * 10 + 1) * neth);
+                    case 1: y = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
                         break;
-                    case 2: y = CHeight - 6 * neth - (int)(old.S * 5 * neth);
+                    case 2: y = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
                         break;
-                    case 3: y = CHeight - 6 * neth - (int)(old.F * 5 * neth);
+                    case 3: y = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
                         break;
-                    case 4: y = CHeight - (int)((old.AntiSupport * 10 + 1) * neth);
+                    case 4: y = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
                         break;
                 }
                 if (isSelected)
                 {
                     // Rules with F at or below zero are drawn as red circles and added to rrCount;
                     // the rest are blue triangles added to brCount.
-                    if (old.F <= 0)
+                    if (rule.F <= 0)
                     {
                         DrawFullCircle(g, x, y);
                         rrCount++;
@@ -204,7 +204,7 @@ namespace Association_mining
                 else
                     if (invisible)
                     {
-                        if (old.F <= 0)
+                        if (rule.F <= 0)
                             DrawEmptyCircle(g, x, y);
                         else
                             DrawEmptyTriangle(g, x, y);
@@ -223,40 +223,40 @@ namespace Association_mining
             bool isSelected;
 
             int net = CWidth / 12, neth = CHeight / 12;
-            foreach (Rule old in ruleList)
+            foreach (Rule rule in ruleList)
             {
-                isSelected = old.Support >= minSup && old.Confidence >= minConf && old.S >= minS && old.F >= minF && old.AntiSupport <= maxAnti;
-                int x = (int)((old.Support * 10 + 1) * net);
+                isSelected = rule.Support >= minSup && rule.Confidence >= minConf && rule.S >= minS && rule.F >= minF && rule.AntiSupport <= maxAnti;
+                int x = (int)((rule.Support * 10 + 1) * net);
                 switch (type)
                 {
-                    case 1: y = CHeight - (int)((old.Confidence * 10 + 1) * neth);
+                    case 1: y = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
                         break;
-                    case 2: y = CHeight - 6 * neth - (int)(old.S * 5 * neth);
+                    case 2: y = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
                         break;
-                    case 3: y = CHeight - 6 * neth - (int)(old.F * 5 * neth);
+                    case 3: y = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
                         break;
-                    case 4: y = CHeight - (int)((old.AntiSupport * 10 + 1) * neth);
+                    case 4: y = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
                         break;
                 }
                 // A selectMode other than 1 to 3 uses anti-support coordinates.
                 switch (selectMode)
                 {
                     case 1:
-                        selectY = CHeight - (int)((old.Confidence * 10 + 1) * neth);
+                        selectY = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
                         break;
                     case 2:
-                        selectY = CHeight - 6 * neth - (int)(old.S * 5 * neth);
+                        selectY = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
                         break;
                     case 3:
-                        selectY = CHeight - 6 * neth - (int)(old.F * 5 * neth);
+                        selectY = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
                         break;
                     default:
-                        selectY = CHeight - (int)((old.AntiSupport * 10 + 1) * neth);
+                        selectY = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
                         break;
                 }
                 if (selection != null && selection.IsVisible(x, selectY) && isSelected )
                 {
-                    if (old.F <= 0)
+                    if (rule.F <= 0)
                     {
                         DrawFullCircle(g, x, y);
                         rrCount++;
@@ -270,7 +270,7 @@ namespace Association_mining
                 else
                     if (invisible)
                     {
-                        if (old.F <= 0)
+                        if (rule.F <= 0)
                             DrawEmptyCircle(g, x, y);
                         else
                             DrawEmptyTriangle(g, x, y);
