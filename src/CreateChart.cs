@@ -36,8 +36,8 @@ namespace Association_mining {
             Rules = ruleList;
             FilteredList = new List<Rule>();
             InitializeComponent();
-            foreach (Set As in Conclusions) {
-                comboBox1.Items.Add(temp = SetUtil.ParseSet(As)); // make string from a set and add
+            foreach (Set conclusion in Conclusions) {
+                comboBox1.Items.Add(temp = SetUtil.ParseSet(conclusion)); // make string from a set and add
                 if (temp.Length > count) //dynamic dropDownListWidth :D
                     count = temp.Length;
             }

@@ -34,8 +34,8 @@ namespace Association_mining {
             MaxAnti = maxa;
             Rules = ruleList;
             InitializeComponent();
-            foreach (Set As in Conclusions)
-                listConclusions.Items.Add(SetUtil.ParseSet(As), true);
+            foreach (Set conclusion in Conclusions)
+                listConclusions.Items.Add(SetUtil.ParseSet(conclusion), true);
         }
         protected void Cancel_Click(object sender, EventArgs e) {
             Dispose();
