@@ -51,7 +51,7 @@ namespace Association_mining
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.shoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.showDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.miningAlgorithmToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.aprioriToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.fPGrowthToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -169,7 +169,7 @@ namespace Association_mining
             // optionsToolStripMenuItem
             // 
             this.optionsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.shoToolStripMenuItem,
+            this.showDatabaseToolStripMenuItem,
             this.miningAlgorithmToolStripMenuItem1,
             this.changeToolStripMenuItem,
             this.toolStripSeparator4,
@@ -179,15 +179,15 @@ namespace Association_mining
             this.optionsToolStripMenuItem.Size = new System.Drawing.Size(56, 20);
             this.optionsToolStripMenuItem.Text = "Options";
             // 
-            // shoToolStripMenuItem
+            // showDatabaseToolStripMenuItem
             // 
-            this.shoToolStripMenuItem.Enabled = false;
-            this.shoToolStripMenuItem.Image = global::Association_mining.Properties.Resources.Device;
-            this.shoToolStripMenuItem.Name = "shoToolStripMenuItem";
-            this.shoToolStripMenuItem.Size = new System.Drawing.Size(157, 22);
-            this.shoToolStripMenuItem.Text = "Show Database";
-            this.shoToolStripMenuItem.ToolTipText = "Displays the database content in a grid";
-            this.shoToolStripMenuItem.Click += new System.EventHandler(this.shoToolStripMenuItem_Click);
+            this.showDatabaseToolStripMenuItem.Enabled = false;
+            this.showDatabaseToolStripMenuItem.Image = global::Association_mining.Properties.Resources.Device;
+            this.showDatabaseToolStripMenuItem.Name = "showDatabaseToolStripMenuItem";
+            this.showDatabaseToolStripMenuItem.Size = new System.Drawing.Size(157, 22);
+            this.showDatabaseToolStripMenuItem.Text = "Show Database";
+            this.showDatabaseToolStripMenuItem.ToolTipText = "Displays the database content in a grid";
+            this.showDatabaseToolStripMenuItem.Click += new System.EventHandler(this.showDatabaseToolStripMenuItem_Click);
             // 
             // miningAlgorithmToolStripMenuItem1
             // 
@@ -553,7 +553,7 @@ namespace Association_mining
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem openToolStripMenuItem;
         private System.Windows.Forms.OpenFileDialog openDataFileDialog;
-        private System.Windows.Forms.ToolStripMenuItem shoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem showDatabaseToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem createChartToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeToolStripMenuItem;

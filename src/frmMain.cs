@@ -93,7 +93,7 @@ namespace Association_mining
                 toolStripStatusLabel1.Text = "Data loaded";
                 ProgressBar.Visible = false;
                 operationButton.Visible = false;
-                shoToolStripMenuItem.Enabled = true;
+                showDatabaseToolStripMenuItem.Enabled = true;
                 changeToolStripMenuItem.Enabled = true;
                 // A new dialog is built from the loaded database's Template each time data loads.
                 MinSupForm = new MinSupp(this, database.Template);
@@ -208,7 +208,7 @@ namespace Association_mining
             openDataFileDialog.FileName = "";
             if (openDataFileDialog.ShowDialog() != DialogResult.Cancel)
             {
-                shoToolStripMenuItem.Enabled = false;
+                showDatabaseToolStripMenuItem.Enabled = false;
                 createChartToolStripMenuItem.Enabled = false;
                 createMultichartToolStripMenuItem.Enabled = false;
                 changeToolStripMenuItem.Enabled = false;
@@ -241,7 +241,7 @@ namespace Association_mining
                 WorkingThread.Start();
             }
         }
-        private void shoToolStripMenuItem_Click(object sender, EventArgs e)
+        private void showDatabaseToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGrid f = new DataGrid();
             f.LoadData(database);
