@@ -63,25 +63,25 @@ namespace Association_mining
 
             switch (type)
             {
-                case 1:
+                case (int)ChartType.Confidence:
                     this.Text = "Confidence (" + SetUtil.ParseHipothesis(ruleList[0]) + ")";
                     label2.Text = "Minimal confidence";
                     minYValue = minYValueAbs = minconf;
                     tboxConf.Text = minconf.ToString();
                     break;
-                case 2:
+                case (int)ChartType.ConfS:
                     this.Text = "Confirmation s (" + SetUtil.ParseHipothesis(ruleList[0]) + " )";
                     label2.Text = "Minimal confirmation s";
                     minYValue = minYValueAbs = mins;
                     tboxConf.Text = mins.ToString();
                     break;
-                case 3:
+                case (int)ChartType.ConfF:
                     this.Text = "Confirmation f (" + SetUtil.ParseHipothesis(ruleList[0]) + ")";
                     label2.Text = "Minimal cofirmation f";
                     minYValue = minYValueAbs = minf;
                     tboxConf.Text = minf.ToString();
                     break;
-                case 4:
+                case (int)ChartType.AntiSupport:
                     this.Text = "Anti-support (" + SetUtil.ParseHipothesis(ruleList[0]) + ")";
                     label2.Text = "Maximum anti-support";
                     // For anti-support the start value is a ceiling rather than a floor: lower is
@@ -129,7 +129,7 @@ namespace Association_mining
             minYValue = Math.Min(minYValue, 1.0);
             // Types 1 to 3 can only tighten the threshold upwards. Anti-support can only tighten
             // it downwards.
-            if (CType != 4)
+            if (CType != (int)ChartType.AntiSupport)
                 minYValue = Math.Max(minYValue, minYValueAbs);
             else
                 minYValue = Math.Min(minYValue, minYValueAbs);
@@ -138,18 +138,18 @@ namespace Association_mining
             // ready for painting
             switch (CType)
             {
-                case 1:
+                case (int)ChartType.Confidence:
                     // Only the slot for this chart's measure gets the user value; the other slots
                     // get fixed values.
                     Painter.SetMinValues(minSup, minYValue, -1, -1, 1);
                     break;
-                case 2:
+                case (int)ChartType.ConfS:
                     Painter.SetMinValues(minSup, 0, minYValue, -1, 1);
                     break;
-                case 3:
+                case (int)ChartType.ConfF:
                     Painter.SetMinValues(minSup, 0, -1, minYValue, 1);
                     break;
-                case 4:
+                case (int)ChartType.AntiSupport:
                     Painter.SetMinValues(minSup, 0, -1, -1, minYValue);
                     break;
                 default: break;
@@ -301,7 +301,7 @@ namespace Association_mining
                 x = (int)((Rules[i].Support * 10 + 1) * modX);
                 switch (CType)
                 {
-                    case 1:
+                    case (int)ChartType.Confidence:
                         y = height - (int)((Rules[i].Confidence * 10 + 1) * modY);
                         signif = Rules[i].Support >= minSup && Rules[i].Confidence >= minYValue;
                         // Pareto here is a running best over list order: a rule passes only if its
@@ -312,7 +312,7 @@ namespace Association_mining
                             print = false;
                         break;
 
-                    case 2:
+                    case (int)ChartType.ConfS:
                         // s and f range over -1..1, centred six cells up. Example: s = -1 is one
                         // cell from the bottom and s = 1 is eleven cells up.
                         y = height - 6 * modY - (int)(Rules[i].S * 5 * modY);
@@ -323,7 +323,7 @@ namespace Association_mining
                             print = false;
                         break;
 
-                    case 3:
+                    case (int)ChartType.ConfF:
                         y = height - 6 * modY - (int)(Rules[i].F * 5 * modY);
                         signif = Rules[i].Support >= minSup && Rules[i].F >= minYValue;
                         if (i == 0 || Rules[i].F > Rules[b].F)
@@ -332,7 +332,7 @@ namespace Association_mining
                             print = false;
                         break;
 
-                    case 4:
+                    case (int)ChartType.AntiSupport:
                         y = height - (int)((Rules[i].AntiSupport * 10 + 1) * modY);
                         signif = Rules[i].Support >= minSup && Rules[i].AntiSupport <= minYValue;
                         // For anti-support, smaller is better, so the comparison is reversed.

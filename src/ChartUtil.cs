@@ -82,7 +82,7 @@ namespace Association_mining
             float min_x, min_y, max_x, max_y;
             switch (type)
             {
-                case 2:
+                case (int)ChartType.ConfS:
                     factor = "confirmation s";
                     // The s and f measures range from -1 to 1, so zero sits at 6 * neth, the
                     // middle row, and one unit spans 5 cells.
@@ -98,7 +98,7 @@ namespace Association_mining
                     // the top at 6 - 1 = 5 cells and makes the strip 6 cells tall.
                     g.FillRectangle(new SolidBrush(Color.FromArgb(120, Color.Gray)), new Rectangle(net, 6 * neth - (int)(5.0 * minS * neth), 10 * net, 5 * neth + (int)(5.0 * minS * neth)));
                     break;
-                case 3:
+                case (int)ChartType.ConfF:
                     factor = "confirmation f";
                     min_x = 0; min_y = -1; max_x = max_y = 1;
                     g.FillRectangle(new SolidBrush(Color.LemonChiffon), new Rectangle(net, neth, CWidth - 2 * net, CHeight - 7 * neth));
@@ -106,7 +106,7 @@ namespace Association_mining
                     g.FillRectangle(new SolidBrush(Color.FromArgb(120, Color.Gray)), new Rectangle(net, neth, (int)(minSup * 10 * net), 10 * neth));
                     g.FillRectangle(new SolidBrush(Color.FromArgb(120, Color.Gray)), new Rectangle(net, 6 * neth - (int)(5.0 * minF * neth), 10 * net, 5 * neth + (int)(5.0 * minF * neth)));
                     break;
-                case 4:
+                case (int)ChartType.AntiSupport:
                     factor = "anti-support";
                     min_x = min_y = 0; max_x = max_y = 1;
                     g.FillRectangle(new SolidBrush(Color.Yellow), new Rectangle(net, neth, CWidth - 2 * net, CHeight - 2 * neth));
@@ -177,13 +177,13 @@ namespace Association_mining
                 // align with the shaded areas.
                 switch (type)
                 {
-                    case 1: y = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
+                    case (int)ChartType.Confidence: y = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
                         break;
-                    case 2: y = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
+                    case (int)ChartType.ConfS: y = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
                         break;
-                    case 3: y = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
+                    case (int)ChartType.ConfF: y = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
                         break;
-                    case 4: y = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
+                    case (int)ChartType.AntiSupport: y = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
                         break;
                 }
                 if (isSelected)
@@ -229,25 +229,25 @@ namespace Association_mining
                 int x = (int)((rule.Support * 10 + 1) * net);
                 switch (type)
                 {
-                    case 1: y = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
+                    case (int)ChartType.Confidence: y = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
                         break;
-                    case 2: y = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
+                    case (int)ChartType.ConfS: y = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
                         break;
-                    case 3: y = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
+                    case (int)ChartType.ConfF: y = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
                         break;
-                    case 4: y = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
+                    case (int)ChartType.AntiSupport: y = CHeight - (int)((rule.AntiSupport * 10 + 1) * neth);
                         break;
                 }
                 // A selectMode other than 1 to 3 uses anti-support coordinates.
                 switch (selectMode)
                 {
-                    case 1:
+                    case (int)ChartType.Confidence:
                         selectY = CHeight - (int)((rule.Confidence * 10 + 1) * neth);
                         break;
-                    case 2:
+                    case (int)ChartType.ConfS:
                         selectY = CHeight - 6 * neth - (int)(rule.S * 5 * neth);
                         break;
-                    case 3:
+                    case (int)ChartType.ConfF:
                         selectY = CHeight - 6 * neth - (int)(rule.F * 5 * neth);
                         break;
                     default:
@@ -298,7 +298,7 @@ namespace Association_mining
                 isSelected = ruleList[i].Support >= minSup && ruleList[i].Confidence >= minConf && ruleList[i].S >= minS && ruleList[i].F >= minF && ruleList[i].AntiSupport <= maxAnti;
                 switch (type)
                 {
-                    case 1: y = CHeight - (int)((ruleList[i].Confidence * 10 + 1) * neth);
+                    case (int)ChartType.Confidence: y = CHeight - (int)((ruleList[i].Confidence * 10 + 1) * neth);
                         if (i == 0 || ruleList[i].Confidence > ruleList[maxIndex].Confidence)
                         {
                             maxValue = true;
@@ -306,7 +306,7 @@ namespace Association_mining
                         }
                         else maxValue = false;
                         break;
-                    case 2: y = CHeight - 6 * neth - (int)(ruleList[i].S * 5 * neth);
+                    case (int)ChartType.ConfS: y = CHeight - 6 * neth - (int)(ruleList[i].S * 5 * neth);
                         if (i == 0 || ruleList[i].S > ruleList[maxIndex].S)
                         {
                             maxValue = true;
@@ -314,7 +314,7 @@ namespace Association_mining
                         }
                         else maxValue = false;
                         break;
-                    case 3: y = CHeight - 6 * neth - (int)(ruleList[i].F * 5 * neth);
+                    case (int)ChartType.ConfF: y = CHeight - 6 * neth - (int)(ruleList[i].F * 5 * neth);
                         if (i == 0 || ruleList[i].F > ruleList[maxIndex].F)
                         {
                             maxValue = true;
@@ -322,7 +322,7 @@ namespace Association_mining
                         }
                         else maxValue = false;
                         break;
-                    case 4: y = CHeight - (int)((ruleList[i].AntiSupport * 10 + 1) * neth);
+                    case (int)ChartType.AntiSupport: y = CHeight - (int)((ruleList[i].AntiSupport * 10 + 1) * neth);
                         // For anti-support a lower value is better, so the comparison is reversed.
                         if (i == 0 || ruleList[i].AntiSupport < ruleList[maxIndex].AntiSupport)
                         {
@@ -366,7 +366,7 @@ namespace Association_mining
                 isSelected = ruleList[i].Support >= minSup && ruleList[i].Confidence >= minConf && ruleList[i].S >= minS && ruleList[i].F >= minF && ruleList[i].AntiSupport <= maxAnti;
                 switch (type)
                 {
-                    case 1: y = CHeight - (int)((ruleList[i].Confidence * 10 + 1) * neth);
+                    case (int)ChartType.Confidence: y = CHeight - (int)((ruleList[i].Confidence * 10 + 1) * neth);
                         if (i == 0 || ruleList[i].Confidence > ruleList[maxIndex].Confidence)
                         {
                             maxValue = true;
@@ -374,7 +374,7 @@ namespace Association_mining
                         }
                         else maxValue = false;
                         break;
-                    case 2: y = CHeight - 6 * neth - (int)(ruleList[i].S * 5 * neth);
+                    case (int)ChartType.ConfS: y = CHeight - 6 * neth - (int)(ruleList[i].S * 5 * neth);
                         if (i == 0 || ruleList[i].S > ruleList[maxIndex].S)
                         {
                             maxValue = true;
@@ -382,7 +382,7 @@ namespace Association_mining
                         }
                         else maxValue = false;
                         break;
-                    case 3: y = CHeight - 6 * neth - (int)(ruleList[i].F * 5 * neth);
+                    case (int)ChartType.ConfF: y = CHeight - 6 * neth - (int)(ruleList[i].F * 5 * neth);
                         if (i == 0 || ruleList[i].F > ruleList[maxIndex].F)
                         {
                             maxValue = true;
@@ -390,7 +390,7 @@ namespace Association_mining
                         }
                         else maxValue = false;
                         break;
-                    case 4: y = CHeight - (int)((ruleList[i].AntiSupport * 10 + 1) * neth);
+                    case (int)ChartType.AntiSupport: y = CHeight - (int)((ruleList[i].AntiSupport * 10 + 1) * neth);
                         if (i == 0 || ruleList[i].AntiSupport < ruleList[maxIndex].AntiSupport)
                         {
                             maxValue = true;
@@ -432,13 +432,13 @@ namespace Association_mining
         {
             Pen p = new Pen(Color.Black, 2);
             int net = CWidth / 12, neth = CHeight / 12;
-            if (type == 2)
+            if (type == (int)ChartType.ConfS)
                 g.DrawLine(p, net, 6 * neth, CWidth - net, 6 * neth);//s
             else
-                if (type == 3)
+                if (type == (int)ChartType.ConfF)
                     g.DrawLine(p, net, 6 * neth, CWidth - net, 6 * neth);//f
                 else
-                    if (type == 4)
+                    if (type == (int)ChartType.AntiSupport)
                         g.DrawLine(p, new Point(net, CHeight - neth), new Point(CWidth - net, CHeight - (int)(neth * (10 * (((double)(r.a + r.b + r.c + r.d)) / ((double)(r.a + r.b)) - 1) + 1))));//anti
                     else
                         g.DrawLine(p, net, CHeight - (int)(neth * (10 * (((double)(r.a + r.b)) / ((double)(r.a + r.b + r.c + r.d))) + 1)), CWidth - net, CHeight - (int)(neth * (10 * (((double)(r.a + r.b)) / ((double)(r.a + r.b + r.c + r.d))) + 1)));

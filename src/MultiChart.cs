@@ -21,7 +21,7 @@ namespace Association_mining {
             Titles = titles;
             CType = type;
             // Only the slot of this chart's measure gets its threshold, as Chart.AdjustParameters does.
-            Painter.SetMinValues(minsup, type == 1 ? minconf : 0, type == 2 ? mins : -1, type == 3 ? minf : -1, type == 4 ? maxa : 1);
+            Painter.SetMinValues(minsup, type == (int)ChartType.Confidence ? minconf : 0, type == (int)ChartType.ConfS ? mins : -1, type == (int)ChartType.ConfF ? minf : -1, type == (int)ChartType.AntiSupport ? maxa : 1);
             this.BackColor = Color.White;
             this.ClientSize = new Size(800, 600);
             this.DoubleBuffered = true;
