@@ -101,13 +101,13 @@ namespace Association_mining {
 
         public Rule() { // constructors
         }
-        public Rule(Set e, Set h, long u, long w, long x, long y) {
+        public Rule(Set e, Set h, long a, long b, long c, long d) {
             this.Evidence.AddAll(e); // values passed as parameters (HashedSet in enumerations)
             this.Hipothesis.AddAll(h);
-            this.a = u;
-            this.b = w;
-            this.c = x;
-            this.d = y;
+            this.a = a;
+            this.b = b;
+            this.c = c;
+            this.d = d;
             // Example a=30, b=10, c=10, d=50: S = (1500-100)/(40*60) ≈ 0.583, which is confidence
             // 0.75 minus 10/60. Zero denominators give NaN or infinity rather than an exception,
             // because the division is done in double.
@@ -122,13 +122,13 @@ namespace Association_mining {
             // Defaults to 1. Transform overwrites it for the first rule of each run.
             jump = 1;
         }
-        public Rule(Set e, Set h, long u, long w, long x, long y, int equalCount) {
+        public Rule(Set e, Set h, long a, long b, long c, long d, int equalCount) {
             this.Evidence.AddAll(e); // values passed as parameters (HashedSet in enumerations)
             this.Hipothesis.AddAll(h);
-            this.a = u;
-            this.b = w;
-            this.c = x;
-            this.d = y;
+            this.a = a;
+            this.b = b;
+            this.c = c;
+            this.d = d;
             m_S = (double)(a * d - b * c) / (double)((a + c) * (b + d));
             m_F = (double)(a * d - b * c) / (double)(a * d + b * c + 2 * a * c);
             m_AntiSupport = (double)c / (double)(a + b + c + d);
